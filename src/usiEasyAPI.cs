@@ -17,18 +17,24 @@ internal static class UsiEasyApi
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetFileAttributesW(char* fileName);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe char* GetStringData(telravik.dsc.cs* text);
+    public static unsafe char* GetStringData(telravik.dsc.cs* text)
+    {
+        return text->Data;
+    }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetStringLength(telravik.dsc.cs* text);
+    public static unsafe uint GetStringLength(telravik.dsc.cs* text)
+    {
+        return text->Length;
+    }
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool IsEmptyString(telravik.dsc.cs* text);
+    public static unsafe bool IsEmptyString(telravik.dsc.cs* text)
+    {
+        return text->Length == 0;
+    }
 
     internal static unsafe string ToManagedString(telravik.dsc.cs* text)
     {
@@ -185,11 +191,9 @@ internal static class UsiEasyApi
         return E_UNEXPECTED;
     }
 
-    /// <summary>
-    /// Unlike the other QueryInterface overloads, this one leaves ppvObject untouched.
-    /// </summary>
     internal static unsafe int QueryInterface(telravik.usi.easyImpl.CellBlockImpl* self, _GUID* iid, void** ppvObject)
     {
+        *ppvObject = null;
         return E_NOTIMPL;
     }
 
