@@ -45,11 +45,11 @@ namespace telravik.usi
 
 namespace telravik.usi.com
 {
-    internal struct hv
+    internal struct PropertyFilter
     {
     }
 
-    internal struct hy
+    internal struct ChannelFilter
     {
     }
 }

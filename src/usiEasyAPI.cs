@@ -121,7 +121,7 @@ internal static class UsiEasyApi
         return S_OK;
     }
 
-    internal static unsafe int QueryInterface(telravik.usi.com.hv* self, _GUID* iid, void** ppvObject)
+    internal static unsafe int QueryInterface(telravik.usi.com.PropertyFilter* self, _GUID* iid, void** ppvObject)
     {
         *ppvObject = null;
         return E_NOTIMPL;
@@ -130,12 +130,12 @@ internal static class UsiEasyApi
     /// <summary>
     /// Always reports a match, whatever property is given.
     /// </summary>
-    internal static unsafe int Matches(telravik.usi.com.hv* self, telravik.usi.easyImpl.IPropertyImpl* property)
+    internal static unsafe int Matches(telravik.usi.com.PropertyFilter* self, telravik.usi.easyImpl.IPropertyImpl* property)
     {
         return 1;
     }
 
-    internal static unsafe int QueryInterface(telravik.usi.com.hy* self, _GUID* iid, void** ppvObject)
+    internal static unsafe int QueryInterface(telravik.usi.com.ChannelFilter* self, _GUID* iid, void** ppvObject)
     {
         *ppvObject = null;
         return E_NOTIMPL;
@@ -144,7 +144,7 @@ internal static class UsiEasyApi
     /// <summary>
     /// Always reports a match, whatever channel is given.
     /// </summary>
-    internal static unsafe int Matches(telravik.usi.com.hy* self, telravik.usi.easyImpl.IDirectAccessChannelImpl* channel)
+    internal static unsafe int Matches(telravik.usi.com.ChannelFilter* self, telravik.usi.easyImpl.IDirectAccessChannelImpl* channel)
     {
         return 1;
     }
