@@ -106,7 +106,7 @@ namespace telravik.usi.easyImpl
         }
     }
 
-    internal struct gw
+    internal struct ElementContainer
     {
     }
 

@@ -288,63 +288,63 @@ internal static class UsiEasyApi
         return S_OK;
     }
 
-    internal static unsafe int GetInstance(telravik.usi.easyImpl.gw* self, telravik.usi.IInstance** instance)
+    internal static unsafe int GetInstance(telravik.usi.easyImpl.ElementContainer* self, telravik.usi.IInstance** instance)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int GetInstance(telravik.usi.easyImpl.gw* self, telravik.dsc.cs* name, telravik.usi.IInstance** instance)
+    internal static unsafe int GetInstance(telravik.usi.easyImpl.ElementContainer* self, telravik.dsc.cs* name, telravik.usi.IInstance** instance)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int GetCount(telravik.usi.easyImpl.gw* self, int* count)
+    internal static unsafe int GetCount(telravik.usi.easyImpl.ElementContainer* self, int* count)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int GetElements(telravik.usi.easyImpl.gw* self, telravik.usi.easyImpl.IUSIElementsImpl** elements)
+    internal static unsafe int GetElements(telravik.usi.easyImpl.ElementContainer* self, telravik.usi.easyImpl.IUSIElementsImpl** elements)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int GetElements(telravik.usi.easyImpl.gw* self, telravik.dsc.cs* name, telravik.usi.easyImpl.IUSIElementsImpl** elements)
+    internal static unsafe int GetElements(telravik.usi.easyImpl.ElementContainer* self, telravik.dsc.cs* name, telravik.usi.easyImpl.IUSIElementsImpl** elements)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int CouldHaveChildren(telravik.usi.easyImpl.gw* self, int* couldHaveChildren)
+    internal static unsafe int CouldHaveChildren(telravik.usi.easyImpl.ElementContainer* self, int* couldHaveChildren)
     {
         *couldHaveChildren = 1;
         return S_OK;
     }
 
-    internal static unsafe int GetElement(telravik.usi.easyImpl.gw* self, telravik.usi.easyImpl.IUSIElementImpl** element)
+    internal static unsafe int GetElement(telravik.usi.easyImpl.ElementContainer* self, telravik.usi.easyImpl.IUSIElementImpl** element)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int SetName(telravik.usi.easyImpl.gw* self, telravik.dsc.cs* name)
+    internal static unsafe int SetName(telravik.usi.easyImpl.ElementContainer* self, telravik.dsc.cs* name)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int SetComment(telravik.usi.easyImpl.gw* self, telravik.dsc.cs* comment)
+    internal static unsafe int SetComment(telravik.usi.easyImpl.ElementContainer* self, telravik.dsc.cs* comment)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int GetTransportData(telravik.usi.easyImpl.gw* self, telravik.transportData.ITransportDataCollImpl** transportData)
+    internal static unsafe int GetTransportData(telravik.usi.easyImpl.ElementContainer* self, telravik.transportData.ITransportDataCollImpl** transportData)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int Refresh(telravik.usi.easyImpl.gw* self)
+    internal static unsafe int Refresh(telravik.usi.easyImpl.ElementContainer* self)
     {
         return E_NOTIMPL;
     }
 
-    internal static unsafe int Remove(telravik.usi.easyImpl.gw* self, telravik.dsc.cs* name)
+    internal static unsafe int Remove(telravik.usi.easyImpl.ElementContainer* self, telravik.dsc.cs* name)
     {
         return E_NOTIMPL;
     }
