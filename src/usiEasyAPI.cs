@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
@@ -17,19 +16,16 @@ internal static class UsiEasyApi
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint GetFileAttributesW(char* fileName);
 
-    [SuppressUnmanagedCodeSecurity]
     public static unsafe char* GetStringData(telravik.dsc.cs* text)
     {
         return text->Data;
     }
 
-    [SuppressUnmanagedCodeSecurity]
     public static unsafe uint GetStringLength(telravik.dsc.cs* text)
     {
         return text->Length;
     }
 
-    [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool IsEmptyString(telravik.dsc.cs* text)
     {
